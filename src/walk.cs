@@ -30,13 +30,12 @@ public class walk : MonoBehaviour
         }
         if (Event.current.Equals(Event.KeyboardEvent("a")) || Event.current.Equals(Event.KeyboardEvent("A")))
         {
-            // Strafe swaps sin and cos without negating one, so it is perpendicular only at some
-            // angles.
-            transform.position += new Vector3(0.1f * Mathf.Cos(Mathf.PI * (eyes.transform.eulerAngles.y - 180) / 180), 0, 0.1f * Mathf.Sin(Mathf.PI * (eyes.transform.eulerAngles.y - 180) / 180));
+            // Strafe moves along minus the eyes' right, (cos, 0, -sin) of their yaw.
+            transform.position += new Vector3(0.1f * Mathf.Cos(Mathf.PI * (eyes.transform.eulerAngles.y - 180) / 180), 0, -0.1f * Mathf.Sin(Mathf.PI * (eyes.transform.eulerAngles.y - 180) / 180));
         }
         if (Event.current.Equals(Event.KeyboardEvent("d")) || Event.current.Equals(Event.KeyboardEvent("D")))
         {
-            transform.position -= new Vector3(0.1f * Mathf.Cos(Mathf.PI * (eyes.transform.eulerAngles.y - 180) / 180), 0, 0.1f * Mathf.Sin(Mathf.PI * (eyes.transform.eulerAngles.y - 180) / 180));
+            transform.position -= new Vector3(0.1f * Mathf.Cos(Mathf.PI * (eyes.transform.eulerAngles.y - 180) / 180), 0, -0.1f * Mathf.Sin(Mathf.PI * (eyes.transform.eulerAngles.y - 180) / 180));
         }
 
     }
