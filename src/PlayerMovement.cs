@@ -13,6 +13,11 @@ public class PlayerMovement : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
+        if (characterController.isGrounded && velocity.y < 0)
+        {
+            velocity.y = 0f;
+        }
+
         float x = Input.GetAxis("Horizontal");
         float z = Input.GetAxis("Vertical");
 
@@ -20,7 +25,7 @@ public class PlayerMovement : MonoBehaviour
         // Horizontal move and gravity are two separate Move calls each frame.
         characterController.Move(Time.deltaTime * walkingSpeed * direction);
 
-        // Velocity keeps accumulating while grounded because it is never reset.
+        // Velocity is reset while grounded, so it only grows in a fall.
         velocity.y += gravity * Time.deltaTime;
         characterController.Move(velocity*Time.deltaTime);
     }

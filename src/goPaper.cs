@@ -29,16 +29,16 @@ public class goPaper: MonoBehaviour
         {
             SceneManager.LoadScene(0);
         }
-        // The inner check repeats the outer one, so one E press shows the end screens and quits in
-        // the same event.
+        // The first E press shows the end screens, the next one quits.
         if (Event.current.Equals(Event.KeyboardEvent("e")))
         {
+            bool endShown = end.activeSelf;
             choosel.SetActive(false);
             choose2.SetActive(false);
             question.SetActive(false);
             end.SetActive(true);
             end2.SetActive(true);
-            if (Event.current.Equals(Event.KeyboardEvent("e")))
+            if (endShown)
             {
                 // Application.Quit has no effect in the editor, so the end screens stay visible
                 // there.

@@ -26,8 +26,9 @@ public class mouseLook : MonoBehaviour
         
         float mouseY = Input.GetAxis("Mouse Y") * mouseSensitivity * Time.deltaTime;
 
-        // Pitch is not clamped, so looking can roll past straight up or down.
-        xRotation += mouseY;
+        // Mouse up looks up; pitch stops at straight up or down.
+        xRotation -= mouseY;
+        xRotation = Mathf.Clamp(xRotation, -90f, 90f);
         yRotation += mouseX;
 
         // The 180 offset makes zero yaw face backward along z; playerbody is never turned here.

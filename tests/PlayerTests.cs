@@ -41,14 +41,19 @@ public class PlayerTests : Engine
         Input.axes["Mouse Y"] = 0.2f;
         eyes.SendMessage("Update");
         eyes.SendMessage("Update");
-        Near(new Vector3(20, 210, 0), eyes.transform.eulerAngles);
+        Near(new Vector3(340, 210, 0), eyes.transform.eulerAngles);
+
+        Input.axes["Mouse Y"] = -10;
+        eyes.SendMessage("Update");
+        Assert.Equal(90, eyes.transform.eulerAngles.x);
     }
 
     [Fact]
-    public void MovementAxesMoveThePlayerAndGravityPullsHarderEachFrame()
+    public void MovementAxesMoveThePlayerAndGravityPullsHarderEachFrameOfAFall()
     {
         var player = new GameObject("player");
-        player.AddComponent<PlayerMovement>().characterController = player.AddComponent<CharacterController>();
+        var controller = player.AddComponent<CharacterController>();
+        player.AddComponent<PlayerMovement>().characterController = controller;
         Time.deltaTime = 0.1f;
         Input.axes["Horizontal"] = 1;
         Input.axes["Vertical"] = 0.5f;
@@ -57,5 +62,12 @@ public class PlayerTests : Engine
         Near(new Vector3(0.75f, -0.0981f, 0.375f), player.transform.position);
         player.SendMessage("Update");
         Near(new Vector3(1.5f, -0.2943f, 0.75f), player.transform.position);
+
+        // Standing on the ground, then walking off a ledge: the fall starts again from rest.
+        controller.isGrounded = true;
+        player.SendMessage("Update");
+        controller.isGrounded = false;
+        player.SendMessage("Update");
+        Near(new Vector3(3f, -0.5886f, 1.5f), player.transform.position);
     }
 }

@@ -42,7 +42,7 @@ public class RoomTests : Engine
     }
 
     [Fact]
-    public void PaperRoomsEShowsTheEndScreensAndQuits()
+    public void PaperRoomsEShowsTheEndScreensThenQuits()
     {
         var room = Room(typeof(hidePaper), typeof(goPaper));
         room.SendMessage("Start");
@@ -51,6 +51,8 @@ public class RoomTests : Engine
 
         Press(room, "e");
         Assert.Equal(new[] { "end", "end2" }, prompts.Values.Where(p => p.activeSelf).Select(p => p.name));
+        Assert.False(Application.quitRequested);
+        Press(room, "e");
         Assert.True(Application.quitRequested);
     }
 }

@@ -55,9 +55,11 @@ namespace UnityEngine
 
     public class Collider : Component { }
 
-    // Moves its transform by the motion: there are no colliders to stop it.
+    // Moves its transform by the motion: there are no colliders to stop it, so the host says
+    // when it stands on the ground.
     public class CharacterController : Collider
     {
+        public bool isGrounded;
         public void Move(Vector3 motion) => transform.position += motion;
     }
 
@@ -111,6 +113,7 @@ namespace UnityEngine
         public const float PI = MathF.PI;
         public static float Sin(float f) => MathF.Sin(f);
         public static float Cos(float f) => MathF.Cos(f);
+        public static float Clamp(float value, float min, float max) => Math.Clamp(value, min, max);
     }
 
     // The host sets the axes, 0 until it does.
