@@ -17,20 +17,20 @@ public class antMove : MonoBehaviour
     {
         if (this.gameObject.transform.position.z > 9)
         {
-            i = -1;
+            direction = -1;
             this.gameObject.transform.rotation = Quaternion.Euler(0, 0, 0);
         }
         else if (this.gameObject.transform.position.z < -16)
         {
-            i = 1;
+            direction = 1;
             this.gameObject.transform.rotation = Quaternion.Euler(0, 180, 0);
         }
         
         // Step is per frame, not scaled by deltaTime, so speed varies with frame rate.
-        this.gameObject.transform.position += new Vector3(0, 0, 0.01f * i);
+        this.gameObject.transform.position += new Vector3(0, 0, 0.01f * direction);
     }
 
-    private int i = 1;
+    private int direction = 1;
 
 
 }

@@ -14,21 +14,21 @@ public class walkMill : MonoBehaviour
         // Patrols along x between -15 and 0, facing 90 or 270 degrees by direction.
         if (this.gameObject.transform.position.x > 0)
         {
-            i = -1;
+            direction = -1;
             this.gameObject.transform.rotation = Quaternion.Euler(0, 90, 0);
         }
         else if (this.gameObject.transform.position.x < -15)
         {
-            i = 1;
+            direction = 1;
 
             this.gameObject.transform.rotation = Quaternion.Euler(0, 270, 0);
         }
 
         // 0.003 per frame crosses the 15-unit span in 5000 frames.
-        this.gameObject.transform.position += new Vector3(0.003f * i, 0, 0);
+        this.gameObject.transform.position += new Vector3(0.003f * direction, 0, 0);
     }
 
-    private int i = 1;
+    private int direction = 1;
 
 
 }
